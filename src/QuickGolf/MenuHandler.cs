@@ -72,9 +72,9 @@ namespace QuickGolf
         }
 
         /// <summary>
-        /// Throws if Tick runs before any ChangeState, because state is still null.
+        /// Zenject ticks from the first frame, before any ChangeState, so there may be no state yet.
         /// </summary>
-        public void Tick() => state.Update();
+        public void Tick() => state?.Update();
 
 
         private void Tutorial() => ChangeState(MenuStates.Tutorial);
