@@ -78,10 +78,11 @@ namespace QuickGolf
         }
 
         /// <summary>
-        /// The fragments must come in this order; one that starts with ! must not come after the one before.
+        /// No line may fail; the fragments come in this order, and one that starts with ! not after the one before.
         /// </summary>
         private void Expect(string fragments)
         {
+            Assert.DoesNotContain("error:", output.ToString());
             var at = 0;
             foreach (var fragment in fragments.Split('|'))
             {
