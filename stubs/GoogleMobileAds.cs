@@ -35,6 +35,8 @@ namespace GoogleMobileAds.Api
             loaded = false;
             Console.WriteLine("Interstitial shown " + id);
         }
+
+        public void Destroy() => Console.WriteLine("Interstitial destroyed " + id);
     }
 
     public class BannerView

@@ -68,7 +68,7 @@ namespace QuickGolf
             Start("MenuTestEvent.GameOver;MenuEvent.BtnRestart;MenuTestEvent.GameOver;MenuEvent.BtnRestart");
             AdsCtrl.GetInstance().DestroyBanner();
             Expect("Interstitial loaded ios-id|volume 0, coins 0, theme desert: Classic=Select Desert=Active|restart, Interstitial shown ios-id"
-                + "|restart, Interstitial loaded ios-id\nInterstitial shown|Banner destroyed");
+                + "|Interstitial loaded ios-id|Banner destroyed");
         }
 
         private void Start(string lines)

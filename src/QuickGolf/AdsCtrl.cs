@@ -46,13 +46,13 @@ namespace QuickGolf
             else
             {
                 this.InterstitialRequest();
-                this.interstitial.Show();
             }
         }
 
         private void InterstitialRequest()
         {
             // Each request builds a new InterstitialAd, which replaces the previous reference.
+            this.interstitial?.Destroy();
             this.interstitial = new InterstitialAd(this.idInter);
             this.requestInter = new AdRequest.Builder().Build();
             this.interstitial.LoadAd(this.requestInter);
