@@ -24,7 +24,7 @@ namespace QuickGolf
         public static Action OnBtnRewVideoOK = () => { };
         public static Action OnBtnRewVideoClose = () => { };
         public static Action OnBtnRewVideo4Coins = () => { };
-        public static Action<Text> OnClickTheme = (strTheme) => { };
+        public static Action<Text> OnClickTheme = (txtTheme) => { };
         public static Action<string> OnThemeChange = (themeName) => { };
 
         /// <summary>
@@ -45,7 +45,7 @@ namespace QuickGolf
         /// <summary>
         /// The clicked button passes its Text label, and the theme is identified by that label.
         /// </summary>
-        public void BtnTheme(Text strTheme) => OnClickTheme.Invoke(strTheme);
+        public void BtnTheme(Text txtTheme) => OnClickTheme.Invoke(txtTheme);
         public void BtnThemeBack() => OnBackFromThemes.Invoke();
         public void BtnRewVideoOK() => OnBtnRewVideoOK.Invoke();
         public void BtnRewVideoClose() => OnBtnRewVideoClose.Invoke();

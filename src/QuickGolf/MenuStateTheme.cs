@@ -21,9 +21,9 @@ namespace QuickGolf
             MenuEvent.OnBackFromThemes += BackFromThemes;
         }
 
-        private void OnClickTheme(Text strTheme)
+        private void OnClickTheme(Text txtTheme)
         {
-            var theme = menuHandler.MenuThemes.Find(item => item.Name.ToLower() == strTheme.text.ToLower());
+            var theme = menuHandler.MenuThemes.Find(item => item.Name.ToLower() == txtTheme.text.ToLower());
             if (theme.State == MenuTheme.States.Select)
             {
                 MakeCurrent(theme);
