@@ -4,7 +4,7 @@ namespace QuickGolf
     using UnityEngine;
 
     /// <summary>
-    /// Lazily created singleton. InitAdmob must run before AdmobShowinterstitial, and RequestBanner
+    /// Lazily created singleton. InitAdmob must run before AdmobShowInterstitial, and RequestBanner
     /// before Show, Hide or DestroyBanner, because those fields start null.
     /// </summary>
     public class AdsCtrl
@@ -37,7 +37,7 @@ namespace QuickGolf
             this.InterstitialRequest();
         }
 
-        public void AdmobShowinterstitial()
+        public void AdmobShowInterstitial()
         {
             if (this.interstitial.IsLoaded())
             {

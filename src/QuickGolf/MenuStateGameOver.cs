@@ -30,7 +30,7 @@ namespace QuickGolf
         private void Restart()
         {
             GameEvent.OnRestartGame.Invoke();
-            AdsCtrl.GetInstance().AdmobShowinterstitial();
+            AdsCtrl.GetInstance().AdmobShowInterstitial();
             menuHandler.ChangeState(MenuStates.InGameStart);
         }
 
