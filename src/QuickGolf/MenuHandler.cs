@@ -101,12 +101,12 @@ namespace QuickGolf
             {
                 // The unlock flag key is the prefix plus the lowercased theme name, so matching
                 // ignores the case of names.
-                var isLocKey = Constants._isUnlocked + theme.Name.ToLower();
+                var isUnlockedKey = Constants._isUnlocked + theme.Name.ToLower();
                 // The first theme is always marked unlocked, so at least one theme can be
                 // selected.
                 if (i == 0)
                 {
-                    PlayerPrefsX.SetBool(isLocKey, true);
+                    PlayerPrefsX.SetBool(isUnlockedKey, true);
                 }
                 // This compares against CurrentTheme as stored, without lowercasing it, so a
                 // stored name with capitals never shows as Active here.
@@ -114,7 +114,7 @@ namespace QuickGolf
                 {
                     theme.ChangeState(MenuTheme.States.Active);
                 }
-                else if (theme.Name.ToLower() != PrefsCenter.CurrentTheme.ToLower() && PlayerPrefsX.GetBool(isLocKey))
+                else if (theme.Name.ToLower() != PrefsCenter.CurrentTheme.ToLower() && PlayerPrefsX.GetBool(isUnlockedKey))
                 {
                     theme.ChangeState(MenuTheme.States.Select);
                 }
