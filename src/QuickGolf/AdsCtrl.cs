@@ -60,8 +60,7 @@ namespace QuickGolf
         public void RequestBanner()
         {
             // The banner always uses the Android banner id, whatever the platform.
-            string adUnitId = this.admobIdAndroidBanner;
-            this.bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Bottom);
+            this.bannerView = new BannerView(this.admobIdAndroidBanner, AdSize.Banner, AdPosition.Bottom);
             AdRequest request = new AdRequest.Builder().Build();
             bannerView.LoadAd(request);
         }
